@@ -20,16 +20,14 @@ namespace RCAddInSelectShapeCS
         {
             Document doc = ActiveDocument;
             SelectedShapeCollection sc = doc.SelectionManager.SelectedShapes;
-            Shape s = null;
-            int count = sc.Count;
-            if (count == 0)
+            if (sc.Count == 0)
             {
                 MessageBox.Show("選択されている図形はありません");
                 return;
             }
             // Only the first selected shape is reported; the check above guarantees index 0
             // exists.
-            s = sc[0].Shape;
+            Shape s = sc[0].Shape;
             String info = "";
             info += "図形No : " + s.Number + "\n";
             info += "図形型 : " + s.GetType().Name + "\n";
@@ -44,7 +42,6 @@ namespace RCAddInSelectShapeCS
         {
             Document doc = ActiveDocument;
             Drawing drw = doc.CurrentDrawing;
-            SelectedShapeCollection sc = doc.SelectionManager.SelectedShapes;
             Shape s = null;
             int count = 0;
             // Passing null starts the walk at the first shape; each call returns the one after s,
